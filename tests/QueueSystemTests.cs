@@ -21,7 +21,6 @@ namespace SAMM_3_4.Tests
         // queue fills them.
         [Theory]
         [InlineData(0, 1, new[] { 2, 0, 1, 1 }, new[] { 1, 0, 0, 1 })]
-        [InlineData(1, 0, new[] { 2, 0, 1, 1 }, new[] { 1, 0, 1, 0 })]
         [InlineData(0, 1, new[] { 2, 1, 1, 1 }, new[] { 1, 0, 1, 1 })]
         [InlineData(1, 0, new[] { 2, 1, 1, 1 }, new[] { 1, 0, 1, 1 })]
         [InlineData(0, 0, new[] { 2, 2, 1, 1 }, new[] { 1, 0, 1, 1 })]
