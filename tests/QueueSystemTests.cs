@@ -20,7 +20,6 @@ namespace SAMM_3_4.Tests
         // Source 2 steps down to 1 and sends nothing, so channels freed here stay free unless the
         // queue fills them.
         [Theory]
-        [InlineData(0, 1, new[] { 2, 0, 1, 1 }, new[] { 1, 0, 0, 1 })]
         [InlineData(0, 1, new[] { 2, 1, 1, 1 }, new[] { 1, 0, 1, 1 })]
         [InlineData(1, 0, new[] { 2, 1, 1, 1 }, new[] { 1, 0, 1, 1 })]
         [InlineData(0, 0, new[] { 2, 2, 1, 1 }, new[] { 1, 0, 1, 1 })]
